@@ -60,7 +60,7 @@ namespace BackEnd.Tests
             Assert.Equal("Jan", axis.Categories.Last());
 
             axis.GenerateDaysList();
-            Assert.Equal(Enumerable.Range(1, 30).Select(i => i.ToString()), axis.Categories);
+            Assert.Equal(Enumerable.Range(1, 31).Select(i => i.ToString()), axis.Categories);
             axis.GenerateHoursList();
             Assert.Equal(Enumerable.Range(1, 24).Select(i => i.ToString()), axis.Categories);
             axis.GenerateMinutesList();

@@ -100,8 +100,8 @@ namespace DynHighCharts
             public void GenerateDaysList(bool reverse)
             {
                 List<string> ld = new List<string>();
-                // Upper bound is exclusive, so this yields "1" to "30", 30 labels.
-                for (int i = 1; i < 31; i++)
+                // Upper bound is exclusive, so this yields "1" to "31", 31 labels.
+                for (int i = 1; i < 32; i++)
                 { ld.Add(i.ToString()); }
                 if (reverse) { ld.Reverse(); }
                 this.Categories = ld;
