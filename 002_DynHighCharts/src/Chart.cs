@@ -42,8 +42,7 @@ namespace DynHighCharts
         /// </summary>
         public string JsonOutput(Chart model)
         {
-            string json = JsonConvert.SerializeObject(model);
-            return json;
+            return JsonConvert.SerializeObject(model);
         }
     }
     #endregion

@@ -64,31 +64,18 @@ namespace DynHighCharts
             public void GenerateMonthsList(bool reverse)
             {
                 List<string> lm = new List<string>();
-                string Jan = "Jan";
-                string Feb = "Feb";
-                string Mar = "Mar";
-                string Apr = "Apr";
-                string May = "May";
-                string Jun = "Jun";
-                string Jul = "Jul";
-                string Aug = "Aug";
-                string Sep = "Sep";
-                string Oct = "Oct";
-                string Nov = "Nov";
-                string Dec = "Dec";
-
-                lm.Add(Jan);
-                lm.Add(Feb);
-                lm.Add(Mar);
-                lm.Add(Apr);
-                lm.Add(May);
-                lm.Add(Jun);
-                lm.Add(Jul);
-                lm.Add(Aug);
-                lm.Add(Sep);
-                lm.Add(Oct);
-                lm.Add(Nov);
-                lm.Add(Dec);
+                lm.Add("Jan");
+                lm.Add("Feb");
+                lm.Add("Mar");
+                lm.Add("Apr");
+                lm.Add("May");
+                lm.Add("Jun");
+                lm.Add("Jul");
+                lm.Add("Aug");
+                lm.Add("Sep");
+                lm.Add("Oct");
+                lm.Add("Nov");
+                lm.Add("Dec");
 
                 if (reverse) { lm.Reverse(); }
                 this.Categories = lm;
