@@ -22,15 +22,13 @@ namespace TortaVia.WebAPI.Client
             // The path is relative; the address it is resolved against is held in BaseURI and set
             // by the constructor.
             var strResult = await HttpPost("api/apps/getappbyid", JsonConvert.SerializeObject(model));
-            var result = (Response.GetAppByID)JsonConvert.DeserializeObject(strResult, typeof(Response.GetAppByID));
-            return result;
+            return JsonConvert.DeserializeObject<Response.GetAppByID>(strResult);
         }
 
         public async Task<Response.GetAppByGUID> GetAppByGuidAsync(Request.GetAppByGUID model)
         {
             var strResult = await HttpPost("api/apps/getappbyguid", JsonConvert.SerializeObject(model));
-            var result = (Response.GetAppByGUID)JsonConvert.DeserializeObject(strResult, typeof(Response.GetAppByGUID));
-            return result;
+            return JsonConvert.DeserializeObject<Response.GetAppByGUID>(strResult);
         }
 
         /// <summary>
@@ -40,8 +38,7 @@ namespace TortaVia.WebAPI.Client
         public async Task<Response.GetAppsList> GetAppListAsync(Request.GetAppsList model)
         {
             var strResult = await HttpPost("api/apps/getappslist", JsonConvert.SerializeObject(model));
-            var result = (Response.GetAppsList)JsonConvert.DeserializeObject(strResult, typeof(Response.GetAppsList));
-            return result;
+            return JsonConvert.DeserializeObject<Response.GetAppsList>(strResult);
         }
 
     }

@@ -10,9 +10,7 @@ namespace TortaVia.WebAPI.Client
         public static String DatetimeToString(DateTime sourceDateTime)
         {
             // Order is year, day, month with no zero padding, e.g. 5 March 2024 gives "2024-5-3".
-            String s = "";
-            s = sourceDateTime.Year.ToString() + "-" + sourceDateTime.Day.ToString() + "-" + sourceDateTime.Month.ToString();
-                return s;
+            return sourceDateTime.Year.ToString() + "-" + sourceDateTime.Day.ToString() + "-" + sourceDateTime.Month.ToString();
         }
     }
 }

@@ -22,15 +22,13 @@ namespace TortaVia.WebAPI.Client
             // These paths keep the mixed casing of the action names, unlike the lower-case app
             // paths.
             var strResult = await HttpPost("api/dbchanges/GetDBChangeByID", JsonConvert.SerializeObject(model));
-            var result = (Response.GetDBChangeByID)JsonConvert.DeserializeObject(strResult, typeof(Response.GetDBChangeByID));
-            return result;
+            return JsonConvert.DeserializeObject<Response.GetDBChangeByID>(strResult);
         }
 
         public async Task<Response.GetDBChangesList> GetDBChangesListAsync(Request.GetDBChangesList model)
         {
             var strResult = await HttpPost("api/dbchanges/GetDBChangesList", JsonConvert.SerializeObject(model));
-            var result = (Response.GetDBChangesList)JsonConvert.DeserializeObject(strResult, typeof(Response.GetDBChangesList));
-            return result;
+            return JsonConvert.DeserializeObject<Response.GetDBChangesList>(strResult);
         }
     }
 }

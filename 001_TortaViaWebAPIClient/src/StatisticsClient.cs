@@ -19,8 +19,7 @@ namespace TortaVia.WebAPI.Client
             // The reply is read as the shared APIResult model rather than a type specific to
             // statistics.
             var strResult = await HttpPost("api/HostStatistics/SubmitHostStatistics", JsonConvert.SerializeObject(model));
-            var result = (APIResult)JsonConvert.DeserializeObject(strResult, typeof(APIResult));
-            return result;
+            return JsonConvert.DeserializeObject<APIResult>(strResult);
         }
 
         #region TEST Methods
@@ -28,8 +27,7 @@ namespace TortaVia.WebAPI.Client
         {
             var model = new Request.GetAppByID();model.Id = 1;
             // Unlike the other calls, this passes a path that already includes BaseURI.
-            string result = await HttpPost(this.BaseURI + "api/apps/getappbyid", JsonConvert.SerializeObject(model));
-            return result;
+            return await HttpPost(this.BaseURI + "api/apps/getappbyid", JsonConvert.SerializeObject(model));
         }
 
         public class UserCredentials
