@@ -122,9 +122,7 @@ namespace ResultInfo
 
         public static Result GenerateNewResult(int resultID, Result_Type result_Type, string title, string message, string refrence)
         {
-            Result result = new Result(resultID, result_Type, title, message, refrence);
-
-            return result;
+            return new Result(resultID, result_Type, title, message, refrence);
         }
 
         /// <summary>
